@@ -34,6 +34,7 @@ public void StartShow ()
 	Globals.firstClick = false;
 	LoadStepsSprites();
 	curStep = 0;
+	btn_next.SetActive(true); // it may have been hidden on the last step
 	maxStep = getStepsMaxIndex();
 	ShowStep();
 	// ------ AD - hide banner --------
