@@ -34,8 +34,8 @@ public void StartShow ()
 	Globals.firstClick = false;
 	LoadStepsSprites();
 	curStep = 0;
-	btn_next.SetActive(true); // it may have been hidden on the last step
 	maxStep = getStepsMaxIndex();
+	btn_next.SetActive(maxStep > 0); // shown again unless the lesson has one step
 	ShowStep();
 	// ------ AD - hide banner --------
 	mToolsClass.ADS_HideBanner();

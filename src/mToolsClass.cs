@@ -48,6 +48,7 @@ static string getParamsXMLValue (string param)
 //-------- Admob ------------
 public static void ADS_RequestBanner () {
 	string adKey = getParamsXMLValue("key_admob");
+	bannerView?.Destroy(); // drop the earlier banner
 	bannerView = new GoogleMobileAds.Api.BannerView(adKey, GoogleMobileAds.Api.AdSize.SmartBanner, GoogleMobileAds.Api.AdPosition.Bottom);
 	var request = new GoogleMobileAds.Api.AdRequest.Builder().Build();
 	bannerView.LoadAd(request);

@@ -20,10 +20,14 @@ public class AdRequest
 
 public class BannerView
 {
+	public static int alive;
 	EventHandler adLoaded;
 	bool loaded;
 
-	public BannerView (string adUnitId, AdSize size, AdPosition position) {}
+	public BannerView (string adUnitId, AdSize size, AdPosition position)
+	{
+		alive++;
+	}
 
 	public void LoadAd (AdRequest request)
 	{
@@ -38,6 +42,7 @@ public class BannerView
 	public void Destroy ()
 	{
 		loaded = false;
+		alive--;
 	}
 
 	// The project adds its handler after LoadAd: a loaded banner calls it at once.

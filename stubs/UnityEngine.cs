@@ -33,11 +33,6 @@ public class Transform : Component
 public struct Vector3
 {
 	public float x, y, z;
-
-	public Vector3 (float x, float y, float z)
-	{
-		this.x = x; this.y = y; this.z = z;
-	}
 }
 
 public class GameObject : Object

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
 
@@ -14,10 +15,13 @@ public class Tests
 		scene.Tap("0");
 		Assert.Null(scene.image.sprite);
 		mToolsClass.ADS_RequestBanner();
+		Transform panel = GameObject.Find("pnlBottom").transform;
+		panel.localPosition = new Vector3 { y = 90 };
 		scene.Tap("1");
 		Assert.Equal("step_00", scene.image.sprite.name);
 		Assert.Equal("", scene.steps.text);
 		Assert.False(mToolsClass.adsLoaded);
+		Assert.Equal(new Vector3(), panel.localPosition);
 	}
 
 	[Fact]
@@ -27,6 +31,10 @@ public class Tests
 		scene.Tap("next");
 		Assert.Equal("1 / 4", scene.steps.text);
 		Assert.True(mToolsClass.adsLoaded);
+		// Back and on again: one banner, not two.
+		scene.Tap("back");
+		scene.Tap("next");
+		Assert.Equal(1, BannerView.alive);
 		for (int i = 0; i < 3; i++) scene.Tap("next");
 		Assert.Equal("step_04", scene.image.sprite.name);
 		Assert.False(scene.next.activeSelf);
@@ -60,25 +68,18 @@ public class Tests
 	}
 
 	[Fact]
-	public void HidingTheBannerPutsMovedObjectsBack ()
-	{
-		mToolsClass.ADS_RequestBanner();
-		Assert.True(mToolsClass.adsLoaded);
-		Transform panel = GameObject.Find("pnlBottom").transform;
-		panel.localPosition = new Vector3(0, 90, 0);
-		mToolsClass.ADS_HideBanner();
-		Assert.False(mToolsClass.adsLoaded);
-		Assert.Equal(new Vector3(), panel.localPosition);
-	}
-
-	[Fact]
 	public void ScanSkipsOneMissingStepAndStopsAtTheSecond ()
 	{
-		string dir = Path.Combine(AppContext.BaseDirectory, "Resources/Content/lesson02");
-		Directory.CreateDirectory(dir);
-		foreach (string n in new[] { "00", "01", "03", "05" }) File.WriteAllText(Path.Combine(dir, "step_" + n + ".png"), "");
+		string dir = Path.Combine(AppContext.BaseDirectory, "Resources/Content/lesson0");
+		foreach (string n in new[] { "2/step_00", "2/step_01", "2/step_03", "2/step_05", "3/step_00" }) {
+			Directory.CreateDirectory(dir + n[0]);
+			File.WriteAllText(dir + n + ".png", "");
+		}
 		scene.Tap("2");
 		scene.Tap("next");
 		Assert.Equal("1 / 2", scene.steps.text);
+		// A lesson of one step shows no Next.
+		scene.Tap("3");
+		Assert.False(scene.next.activeSelf);
 	}
 }
