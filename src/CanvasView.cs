@@ -21,8 +21,8 @@ void Awake ()
 	btn_next = GameObject.Find("tl_next").gameObject;
 	btn_prev = GameObject.Find("tl_back").gameObject;
 	txt_steps = GameObject.Find("pnlBottom/txtSteps").gameObject;
-	btn_next.GetComponent<Button>().onClick.AddListener(() => ToollBar_OnNext());
-	btn_prev.GetComponent<Button>().onClick.AddListener(() => ToollBar_OnPrev());
+	btn_next.GetComponent<Button>().onClick.AddListener(() => Toolbar_OnNext());
+	btn_prev.GetComponent<Button>().onClick.AddListener(() => Toolbar_OnPrev());
 	txt_steps.GetComponent<Text>().text = string.Empty;
 }
 
@@ -87,7 +87,7 @@ void ShowStep ()
 	txt_steps.GetComponent<Text>().text = step;
 }
 
-void ToollBar_OnPrev ()
+void Toolbar_OnPrev ()
 {
 	// Next may have been hidden on the last step.
 	btn_next.SetActive(true);
@@ -96,7 +96,7 @@ void ToollBar_OnPrev ()
 	if (curStep<0) OnHideForm(); else ShowStep();
 }
 
-void ToollBar_OnNext () 
+void Toolbar_OnNext () 
 {	
 	curStep++;
 	ShowStep();
