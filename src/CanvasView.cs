@@ -18,9 +18,9 @@ List<Sprite> mStepsList = new List<Sprite>();
 
 void Awake ()
 {
-	btn_next = GameObject.Find("tl_next").gameObject;
-	btn_prev = GameObject.Find("tl_back").gameObject;
-	txt_steps = GameObject.Find("pnlBottom/txtSteps").gameObject;
+	btn_next = GameObject.Find("tl_next");
+	btn_prev = GameObject.Find("tl_back");
+	txt_steps = GameObject.Find("pnlBottom/txtSteps");
 	btn_next.GetComponent<Button>().onClick.AddListener(() => Toolbar_OnNext());
 	btn_prev.GetComponent<Button>().onClick.AddListener(() => Toolbar_OnPrev());
 	txt_steps.GetComponent<Text>().text = string.Empty;

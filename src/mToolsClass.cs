@@ -41,7 +41,7 @@ static string getParamsXMLValue (string param)
 	}
 	XmlNode _xmlNode = xmlParams.DocumentElement.SelectSingleNode("//resources/"+platform+"/string[@name=\"" + s + "\"]/text()");
 	// The named string must exist, or _xmlNode is null here.
-	return _xmlNode.InnerText.ToString();
+	return _xmlNode.InnerText;
 }
 
 

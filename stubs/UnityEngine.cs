@@ -42,7 +42,6 @@ public class GameObject : Object
 	GameObject parent;
 	public Transform transform;
 	public bool activeSelf { get; private set; } = true;
-	public GameObject gameObject { get { return this; } }
 
 	public GameObject (string name, GameObject parent = null)
 	{
